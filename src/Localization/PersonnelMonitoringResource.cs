@@ -1,0 +1,5 @@
+namespace Zalvotia.Ics.PersonnelMonitoring.Localization;
+
+public class PersonnelMonitoringResource
+{
+}
